@@ -23,7 +23,7 @@ namespace Encryption
 
             for (int i = 0; i < key.Length; ++i)
             {
-                msg = msg.Replace(key[i].ToString(), newAlpha[i].ToString()); // Replace a char in msg with a number specified at an index.
+                msg = msg.Replace(key[i].ToString(), newAlpha[i] + " "); // Replace a char in msg with a number specified at an index.
             }
             jumbled = msg;
             return jumbled;
@@ -35,7 +35,7 @@ namespace Encryption
         {
             for (int i = 0; i < _key.Length; ++i)
             {
-                _msg = _msg.Replace(newAlpha[i].ToString(), _key[i].ToString()); // Replace a number with char specified at an index.
+                _msg = _msg.Replace(newAlpha[i] + " ", _key[i].ToString()); // Replace a number with char specified at an index.
             }
             return _msg;
         }
