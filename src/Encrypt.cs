@@ -12,7 +12,6 @@ namespace Encryption
         public string jumble(string _msg)
         {
             string msg = _msg;
-            string jumbled = "";
             List<int> alphaNums = Enumerable.Range(97, 122 - 97 + 1).ToList();
             newAlpha = createNewAlpha(); // Generate the alphabet.
             while (alphaNums.Count > 0)
@@ -25,8 +24,7 @@ namespace Encryption
             {
                 msg = msg.Replace(key[i].ToString(), newAlpha[i] + " "); // Replace a char in msg with a number specified at an index.
             }
-            jumbled = msg;
-            return jumbled;
+            return msg;
         }
         /// <summary>
         /// converts the msg from number to character and return the unjumbled msg.
